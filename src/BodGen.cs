@@ -7,13 +7,13 @@ namespace X3_Mayhem_Galaxy_Generator
     internal class BodGen
     {
         /// <summary>
-        /// Running record counter shared with CreateGateLine; it is never reset, so a second call
-        /// continues numbering from where the last one stopped.
+        /// Running record counter shared with CreateGateLine; each call numbers its records from 2.
         /// </summary>
         static int P = 2;
         public static string Generate_00749()
         {
             StringBuilder sb = new StringBuilder();
+            P = 2;
             const int _ogOffsetX = -36433, _ogOffsetY = 34776, _offsetDistX = 10000, _offsetDistY = 10000;
             string _secString = string.Empty;
             // Grid bounds come from the largest used coordinates, so empty cells inside the range

@@ -5,8 +5,7 @@ using Xunit;
 namespace X3_Mayhem_Galaxy_Generator
 {
     /// <summary>
-    /// X3Galaxy.Instance and BodGen's record counter are shared by the whole test process, so only
-    /// one test here generates.
+    /// X3Galaxy.Instance is shared by the whole test process, so only one test here reads a map.
     /// </summary>
     public class ProgramTests
     {
@@ -44,6 +43,8 @@ namespace X3_Mayhem_Galaxy_Generator
                 "P 11; B 0203; N 0203;",
                 "  { 0x2002;  -26433; 14776; 0;  0.000000; 0.000000; 0.000000; 0.000000;  -1;  -1; } // 0",
                 ""), _out.ToString().Replace("\r\n", "\n"));
+            // Generating again gives the same file, numbered from 2 once more.
+            Assert.Equal(_out.ToString(), BodGen.Generate_00749());
         }
 
         [Fact]
