@@ -9,11 +9,11 @@ namespace X3_Mayhem_Galaxy_Generator
         /// <summary>
         /// Running record counter shared with CreateGateLine; each call numbers its records from 2.
         /// </summary>
-        static int P = 2;
+        static int recordNumber = 2;
         public static string Generate_00749()
         {
             StringBuilder sb = new StringBuilder();
-            P = 2;
+            recordNumber = 2;
             const int _ogOffsetX = -36433, _ogOffsetY = 34776, _offsetDistX = 10000, _offsetDistY = 10000;
             string _secString = string.Empty;
             // Grid bounds come from the largest used coordinates, so empty cells inside the range
@@ -30,12 +30,12 @@ namespace X3_Mayhem_Galaxy_Generator
                         X3Sector SEC = X3Galaxy.Instance.Sectors.Find(item => item.x == xc && item.y == yc);
                         // Names are 1-based two-digit pairs, so cell (0,4) becomes "0105".
                         _secString = SecString(xc + 1, yc + 1);
-                        sb.AppendLine(string.Format("P {0}; B {1}; N {2};", P, _secString, _secString));
+                        sb.AppendLine(string.Format("P {0}; B {1}; N {2};", recordNumber, _secString, _secString));
                         // Columns step right and rows step down by 10000 from the origin, e.g.
                         // cell (2,1) lands at -16433, 24776.
                         int _sp1 = _ogOffsetX + xc * _offsetDistX, _sp2 = _ogOffsetY - yc * _offsetDistY;
                         sb.AppendLine(string.Format("  {{ 0x2002;  {0}; {1}; 0;  0.000000; 0.000000; 0.000000; 0.000000;  -1;  -1; }} // 0", _sp1, _sp2));
-                        P++;
+                        recordNumber++;
                         foreach(X3Gate GAT in SEC.Gates)
                         {
                             // A gate whose target is more than one grid step away on an axis gets
@@ -43,7 +43,7 @@ namespace X3_Mayhem_Galaxy_Generator
                             // the y difference shifts x and the x difference shifts y.
                             int _gny = Math.Abs(SEC.y - GAT.gy) > 1 ? 500 : 0, _gnx = Math.Abs(SEC.x - GAT.gx) > 1 ? 500 : 0;
                             CreateGateLine(sb, GAT.s, GAT.gx, GAT.gy, _sp1 + _gny, _sp2 + _gnx, _secString);
-                            P++;
+                            recordNumber++;
                         }
                     }
                 }
@@ -54,7 +54,7 @@ namespace X3_Mayhem_Galaxy_Generator
             // The gate name joins the owning sector name with the target sector name, giving each
             // gate a distinct eight-character label.
             string _gateString = mainsectorstring + SecString(destX + 1, destY + 1);
-            sb.AppendLine(string.Format("P {0}; B {1}; N {2};", P, _gateString, _gateString));
+            sb.AppendLine(string.Format("P {0}; B {1}; N {2};", recordNumber, _gateString, _gateString));
             // Directions 0 to 3 move the gate 3500 units off the sector centre; any other value
             // writes the name line with no position line.
             switch (gatedirection)
