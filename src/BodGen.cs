@@ -33,8 +33,8 @@ namespace X3_Mayhem_Galaxy_Generator
                         sb.AppendLine(string.Format("P {0}; B {1}; N {2};", recordNumber, _secString, _secString));
                         // Columns step right and rows step down by 10000 from the origin, e.g.
                         // cell (2,1) lands at -16433, 24776.
-                        int _sp1 = _ogOffsetX + xc * _offsetDistX, _sp2 = _ogOffsetY - yc * _offsetDistY;
-                        sb.AppendLine(string.Format("  {{ 0x2002;  {0}; {1}; 0;  0.000000; 0.000000; 0.000000; 0.000000;  -1;  -1; }} // 0", _sp1, _sp2));
+                        int _spaceX = _ogOffsetX + xc * _offsetDistX, _spaceY = _ogOffsetY - yc * _offsetDistY;
+                        sb.AppendLine(string.Format("  {{ 0x2002;  {0}; {1}; 0;  0.000000; 0.000000; 0.000000; 0.000000;  -1;  -1; }} // 0", _spaceX, _spaceY));
                         recordNumber++;
                         foreach(X3Gate GAT in SEC.Gates)
                         {
@@ -42,7 +42,7 @@ namespace X3_Mayhem_Galaxy_Generator
                             // a 500 offset, so it sits apart from a gate to the adjacent sector;
                             // the y difference shifts x and the x difference shifts y.
                             int _gny = Math.Abs(SEC.y - GAT.gy) > 1 ? 500 : 0, _gnx = Math.Abs(SEC.x - GAT.gx) > 1 ? 500 : 0;
-                            CreateGateLine(sb, GAT.s, GAT.gx, GAT.gy, _sp1 + _gny, _sp2 + _gnx, _secString);
+                            CreateGateLine(sb, GAT.s, GAT.gx, GAT.gy, _spaceX + _gny, _spaceY + _gnx, _secString);
                             recordNumber++;
                         }
                     }
