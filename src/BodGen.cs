@@ -27,7 +27,7 @@ namespace X3_Mayhem_Galaxy_Generator
                 {
                     if (X3Galaxy.Instance.Sectors.Exists(item => item.x == xc && item.y == yc))
                     {
-                        X3Sector SEC = X3Galaxy.Instance.Sectors.Find(item => item.x == xc && item.y == yc);
+                        X3Sector _sector = X3Galaxy.Instance.Sectors.Find(item => item.x == xc && item.y == yc);
                         // Names are 1-based two-digit pairs, so cell (0,4) becomes "0105".
                         _secString = SecString(xc + 1, yc + 1);
                         sb.AppendLine(string.Format("P {0}; B {1}; N {2};", recordNumber, _secString, _secString));
@@ -36,13 +36,13 @@ namespace X3_Mayhem_Galaxy_Generator
                         int _spaceX = _ogOffsetX + xc * _offsetDistX, _spaceY = _ogOffsetY - yc * _offsetDistY;
                         sb.AppendLine(string.Format("  {{ 0x2002;  {0}; {1}; 0;  0.000000; 0.000000; 0.000000; 0.000000;  -1;  -1; }} // 0", _spaceX, _spaceY));
                         recordNumber++;
-                        foreach(X3Gate GAT in SEC.Gates)
+                        foreach(X3Gate _gate in _sector.Gates)
                         {
                             // A gate whose target is more than one grid step away on an axis gets
                             // a 500 offset, so it sits apart from a gate to the adjacent sector;
                             // the y difference shifts x and the x difference shifts y.
-                            int _gny = Math.Abs(SEC.y - GAT.gy) > 1 ? 500 : 0, _gnx = Math.Abs(SEC.x - GAT.gx) > 1 ? 500 : 0;
-                            CreateGateLine(sb, GAT.s, GAT.gx, GAT.gy, _spaceX + _gny, _spaceY + _gnx, _secString);
+                            int _gny = Math.Abs(_sector.y - _gate.gy) > 1 ? 500 : 0, _gnx = Math.Abs(_sector.x - _gate.gx) > 1 ? 500 : 0;
+                            CreateGateLine(sb, _gate.s, _gate.gx, _gate.gy, _spaceX + _gny, _spaceY + _gnx, _secString);
                             recordNumber++;
                         }
                     }
