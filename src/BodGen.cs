@@ -41,8 +41,8 @@ namespace X3_Mayhem_Galaxy_Generator
                             // A gate whose target is more than one grid step away on an axis gets
                             // a 500 offset, so it sits apart from a gate to the adjacent sector;
                             // the y difference shifts x and the x difference shifts y.
-                            int _gny = Math.Abs(_sector.y - _gate.gy) > 1 ? 500 : 0, _gnx = Math.Abs(_sector.x - _gate.gx) > 1 ? 500 : 0;
-                            CreateGateLine(sb, _gate.s, _gate.gx, _gate.gy, _spaceX + _gny, _spaceY + _gnx, _secString);
+                            int _farY = Math.Abs(_sector.y - _gate.gy) > 1 ? 500 : 0, _farX = Math.Abs(_sector.x - _gate.gx) > 1 ? 500 : 0;
+                            CreateGateLine(sb, _gate.s, _gate.gx, _gate.gy, _spaceX + _farY, _spaceY + _farX, _secString);
                             recordNumber++;
                         }
                     }
